@@ -80,7 +80,9 @@ namespace Evrerel.Queue
         {
             // Every queue field is copied one to one, including ScheduleTime. A property added to
             // both classes must also be added here, or the history row silently loses it.
-            QueueSPHistory queueSPHistory = new QueueSPHistory
+            // A new object is returned and nothing is saved. The caller must add it to the context
+            // and remove or update the queue row itself.
+            return new QueueSPHistory
             {
                 CreateTime = this.CreateTime,
                 CreateUser = this.CreateUser,
@@ -96,9 +98,6 @@ namespace Evrerel.Queue
                 CompanyId = this.CompanyId,
                 ScheduleTime = this.ScheduleTime,
             };
-            // A new object is returned and nothing is saved. The caller must add it to the context
-            // and remove or update the queue row itself.
-            return queueSPHistory;
         }
     }
     /// <summary>

@@ -64,7 +64,9 @@ namespace Evrerel.Queue
         {
             // Each field is mapped by hand. A property added to QueueSync and QueueSyncHistory
             // needs a line here too, or it is dropped from history.
-            QueueSyncHistory queueSyncHistory = new QueueSyncHistory
+            // Only builds the object. Persisting it and clearing the queue row are the caller's
+            // job.
+            return new QueueSyncHistory
             {
                 CreateTime = this.CreateTime,
                 CreateUser = this.CreateUser,
@@ -78,9 +80,6 @@ namespace Evrerel.Queue
                 UpdateTime = this.UpdateTime,
                 UpdateUser = this.UpdateUser,
             };
-            // Only builds the object. Persisting it and clearing the queue row are the caller's
-            // job.
-            return queueSyncHistory;
         }
     }
     /// <summary>
