@@ -99,15 +99,15 @@ namespace Evrerel.Models.System.EF
         /// </summary>
         public int[] GetPositions()
         {
-            List<int> r = new List<int>();
+            List<int> positions = new List<int>();
             for (int i = 1; i <= 31; i++)
             {
                 if (CanDo(i))
                 {
-                    r.Add(i);
+                    positions.Add(i);
                 }
             }
-            return r.ToArray();
+            return positions.ToArray();
         }
         public abstract void SetMainAction(string actionName, string controllerName);
         public abstract void SetMainAction(string actionName);
